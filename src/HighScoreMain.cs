@@ -12,7 +12,7 @@ public class HighScoreMain : MonoBehaviour
 	}
 	public virtual void Update (  )  {
 		textField = ( (Text)GetComponent(typeof(Text)) );
-		textField.text = RuntimeServices.op_Addition("High Score: ", PlayerPrefs.GetInt("HighScoreMain").ToString());
+		textField.text = RuntimeServices.op_Addition("High Score: ", PlayerPrefs.GetInt("HighScore").ToString());
 	}
 	public virtual void Main (  )  {
 	}

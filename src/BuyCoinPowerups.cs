@@ -67,7 +67,7 @@ public class BuyCoinPowerups : MonoBehaviour
 	public virtual void Buyfive()
 	{
 		if (PlayerPrefs.GetInt("OwnsBuy5") == 1) return;
-		if (PlayerPrefs.GetInt("Coins") < 700)
+		if (PlayerPrefs.GetInt("Coins") < 3000)
 		{
 			ErrorPage.active = true;
 			ErrorPageBack.active = true;
@@ -86,7 +86,7 @@ public class BuyCoinPowerups : MonoBehaviour
 	public virtual void Buyten()
 	{
 		if (PlayerPrefs.GetInt("OwnsBuy10") == 1) return;
-		if (PlayerPrefs.GetInt("Coins") < 4000)
+		if (PlayerPrefs.GetInt("Coins") < 10000)
 		{
 			ErrorPage.active = true;
 			ErrorPageBack.active = true;

@@ -71,7 +71,7 @@ public static class Program
 	}
 
 	// Prefabs stay off: only their clones play.
-	private static GameObject Prefab(string name)
+	public static GameObject Prefab(string name)
 	{
 		GameObject prefab = new GameObject(name);
 		prefab.active = false;

@@ -16,9 +16,9 @@ namespace UnityEngine
 			PlayerLoop.destroys.Add((obj, Time.time + t));
 		}
 
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
+		public static void Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
-			GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
+			GameObject source = original as GameObject ?? ((Component)original).gameObject;
 			GameObject copy = new GameObject(source.name + "(Clone)");
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
@@ -26,7 +26,6 @@ namespace UnityEngine
 			{
 				copy.Attach((Component)part.MemberwiseClone());
 			}
-			return original is GameObject ? (T)(Object)copy : (T)(Object)copy.GetComponent(original.GetType());
 		}
 
 		public static T[] FindObjectsOfType<T>() where T : Component

@@ -9,6 +9,10 @@ public class ResetPoints : MonoBehaviour
 
 	public virtual void Start (  )  {
 		PlayerPrefs.SetInt("Score", 0);
+		PlayerPrefs.SetInt("Score60", 0);
+		PlayerPrefs.SetInt("Score180", 0);
+		PlayerPrefs.SetInt("Score300", 0);
+		PlayerPrefs.SetInt("ScoreEndless", 0);
 		PlayerPrefs.SetInt("IsInvincible", 0);
 		if (PlayerPrefs.GetInt("StartSound") == 2){
 			StartSoundObject.active = false;

@@ -10,11 +10,11 @@ public class abomb : MonoBehaviour
 	
 	public virtual IEnumerator Start (  )  {
 		yield return new WaitForSeconds(5);
-		UnityEngine.Object.Destroy(gameObject);
 		Explosion.active = true;
 		yield return new WaitForSeconds(3);
 		UnityEngine.Object.Destroy(Holder);
 		UnityEngine.Object.Destroy(Explosion);
+		UnityEngine.Object.Destroy(gameObject);
 	}
 	
 	public virtual void Update (  )  {

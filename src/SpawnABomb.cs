@@ -8,14 +8,16 @@ public class SpawnABomb : MonoBehaviour
 	public Transform Slowmo;
 	public Transform Invincibility;
 	public Transform Extracoins;
-	public int PowerupNumber = UnityEngine.Random.Range(0, 4);
-	public int DelayNumber = UnityEngine.Random.Range(1, 20);
+	public int PowerupNumber;
+	public int DelayNumber;
 	private float Timer;
 	private float TimerPowerups;
 
 	public virtual void Start (  )  {
 	}
 	public virtual void Awake (  )  {
+		PowerupNumber = UnityEngine.Random.Range(0, 4);
+		DelayNumber = UnityEngine.Random.Range(1, 20);
 		Timer = Time.time + 30;
 		TimerPowerups = Time.time + 43.5f + DelayNumber + PowerupNumber;
 		Debug.Log(RuntimeServices.Coerce(DelayNumber, typeof(object)));

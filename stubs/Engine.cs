@@ -41,10 +41,11 @@ namespace UnityEngine
 	public static class Random
 	{
 		internal static System.Random generator = new System.Random();
+		internal static bool constructing;
 
 		public static float value => (float)generator.NextDouble();
 
-		public static int Range(int min, int max) => generator.Next(min, max);
+		public static int Range(int min, int max) => constructing ? throw new InvalidOperationException("Range may not be called from a MonoBehaviour constructor or field initializer") : generator.Next(min, max);
 	}
 
 	public static class Mathf

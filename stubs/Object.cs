@@ -63,9 +63,20 @@ namespace UnityEngine
 			}
 		}
 
+		// As in the engine, a behaviour's constructor and field initializers may not draw random numbers.
 		public T AddComponent<T>() where T : Component, new()
 		{
-			return (T)Attach(new T());
+			T part;
+			Random.constructing = true;
+			try
+			{
+				part = new T();
+			}
+			finally
+			{
+				Random.constructing = false;
+			}
+			return (T)Attach(part);
 		}
 
 		internal Component Attach(Component part)

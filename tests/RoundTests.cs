@@ -20,7 +20,8 @@ public class RoundTests : Scene
 	[Fact]
 	public void RoundStartClearsTheScoreAndDropsABallAtOnceThenEveryThreeSeconds()
 	{
-		PlayerPrefs.SetInt("Score", 7);
+		string[] scores = { "Score", "Score60", "Score180", "Score300", "ScoreEndless" };
+		foreach (string key in scores) PlayerPrefs.SetInt(key, 7);
 		PlayerPrefs.SetInt("IsInvincible", 1);
 		GameObject level = new GameObject("Level");
 		GameObject sound = new GameObject("StartSound");
@@ -30,7 +31,7 @@ public class RoundTests : Scene
 		level.AddComponent<spawnBalls>().Enemy = ball.transform;
 		level.AddComponent<Intro>();
 		PlayerLoop.Frame(0.5f);
-		Assert.Equal(0, Pref("Score"));
+		Assert.All(scores, key => Assert.Equal(0, Pref(key)));
 		Assert.Equal(0, Pref("IsInvincible"));
 		Assert.True(sound.active);
 		Assert.Equal(1, Pref("RanIntro"));
@@ -141,7 +142,8 @@ public class RoundTests : Scene
 		Assert.False(bomb.Explosion.active);
 		Play(0.5f);
 		Assert.True(bomb.Explosion.active);
-		Assert.DoesNotContain(bomb.gameObject, Objects());
+		Play(3);
+		Assert.Empty(Objects());
 	}
 
 	[Fact]

@@ -42,7 +42,7 @@ public class CollectBall2 : MonoBehaviour
 					PlayerPrefs.SetInt("HighScoreEndless", PlayerPrefs.GetInt("ScoreEndless"));
 				}
 			}
-			Debug.Log(RuntimeServices.op_Addition("collect", (object)PlayerPrefs.GetInt("Score")));
+			Debug.Log(RuntimeServices.op_Addition("collect", PlayerPrefs.GetInt("Score")));
 			GetComponent<AudioSource>().Play();
 			UnityEngine.Object.Destroy(gameObject, .1f);
 		}

@@ -23,7 +23,7 @@ public class Extracoins : MonoBehaviour
 					PlayerPrefs.SetInt("HighScoreEndless", PlayerPrefs.GetInt("ScoreEndless"));
 				}
 			}
-			Debug.Log(RuntimeServices.op_Addition("collect", (object)PlayerPrefs.GetInt("Score")));
+			Debug.Log(RuntimeServices.op_Addition("collect", PlayerPrefs.GetInt("Score")));
 			UnityEngine.Object.Destroy(gameObject);
 		}
 	}

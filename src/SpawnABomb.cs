@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 [Serializable]
 public class SpawnABomb : MonoBehaviour
 {
@@ -20,7 +19,7 @@ public class SpawnABomb : MonoBehaviour
 		DelayNumber = UnityEngine.Random.Range(1, 20);
 		Timer = Time.time + 30;
 		TimerPowerups = Time.time + 43.5f + DelayNumber + PowerupNumber;
-		Debug.Log(RuntimeServices.Coerce(DelayNumber, typeof(object)));
+		Debug.Log(DelayNumber);
 	}
 	public virtual void Update (  )  {
 		if (!(Timer >= Time.time)){

@@ -10,9 +10,7 @@ public class Fash : MonoBehaviour
 	public virtual void Update (  )  {
 	}
 	public virtual void FixedUpdate (  )  {
-		float randomNumber;
-		randomNumber = UnityEngine.Random.value;
-		if (!(randomNumber > 0.002f)){
+		if (!(UnityEngine.Random.value > 0.002f)){
 			FlashingLight.active = true;
 		} else {
 			FlashingLight.active = false;

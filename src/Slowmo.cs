@@ -16,12 +16,10 @@ public class Slowmo : MonoBehaviour
 	public virtual void Awake (  )  {
 	}
 	public virtual void OnCollisionEnter ( Collision collision )  {
-		Vector3 vector;
 		if (collision.gameObject.name == "Player"){
 			Time.timeScale = 0.5f;
 			TimerSlowmo = Time.time + 5;
-			vector = new Vector3(60, 0, 0);
-			gameObject.transform.position = gameObject.transform.position + vector;
+			gameObject.transform.position = gameObject.transform.position + new Vector3(60, 0, 0);
 			UnityEngine.Object.Destroy(gameObject, 6);
 		}
 	}
